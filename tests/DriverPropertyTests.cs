@@ -1,7 +1,5 @@
 using System;
-using System.Windows.Forms;
 using Xunit;
-using BradeVel.Drivers.LG_MKCNT;
 
 // The pages are WinForms controls: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

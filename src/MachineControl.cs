@@ -189,10 +189,10 @@ namespace BradeVel.Drivers.LG_MKCNT
 
 		public override UInt32 DoDataExchange( bool bSave ) {
 			if(bSave) {
-				// Convert.ToUInt32 throws on empty, non-numeric or negative text. The 31 limit
+				// Empty or non-numeric text is rejected like a station out of range. The 31 limit
 				// matches ndStation.Maximum.
-				UInt32	dat=Convert.ToUInt32(ndStation.Text);
-				if(dat>31 || dat<0) {
+				Int32	dat;
+				if(!Int32.TryParse(ndStation.Text, out dat) || dat>31 || dat<0) {
 					ndStation.Text = iStation.ToString();
 					// UInt16.MaxValue marks a rejected save and 0 marks success. Nothing is
 					// exchanged on rejection.

@@ -115,24 +115,21 @@ namespace BradeVel.Drivers.LG_MKCNT
 		public override UInt32 DoDataExchange( bool bSave ) {
 
 			// Checks run in the order retry, timeout, then tx wait and stop at the first failure.
-			// Only that box is restored, and base is not called, so nothing is saved. Empty or
-			// non-numeric text throws.
+			// Only that box is restored, and base is not called, so nothing is saved. Empty,
+			// non-numeric or negative text fails its check too.
 			if(bSave) {
 				UInt32	dat;
-				dat=Convert.ToUInt32(udRetry.Text);
-				if(dat< udRetry.Minimum || dat>udRetry.Maximum) {
+				if(!UInt32.TryParse(udRetry.Text, out dat) || dat< udRetry.Minimum || dat>udRetry.Maximum) {
 					udRetry.Text = iRetry.ToString();
 					return UInt16.MaxValue;
 				}
 
-				dat=Convert.ToUInt32(udTimeout.Text);
-				if(dat< udTimeout.Minimum || dat>udTimeout.Maximum) {
+				if(!UInt32.TryParse(udTimeout.Text, out dat) || dat< udTimeout.Minimum || dat>udTimeout.Maximum) {
 					udTimeout.Text = iTimeout.ToString();
 					return UInt16.MaxValue;
 				}
 
-				dat=Convert.ToUInt32(udTxWait.Text);
-				if(dat< udTxWait.Minimum || dat>udTxWait.Maximum) {
+				if(!UInt32.TryParse(udTxWait.Text, out dat) || dat< udTxWait.Minimum || dat>udTxWait.Maximum) {
 					udTxWait.Text = iTxWait.ToString();
 					return UInt16.MaxValue;
 				}

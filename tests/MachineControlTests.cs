@@ -39,6 +39,13 @@ namespace BradeVel.Drivers.LG_MKCNT.Tests
 			Assert.Contains("Station: 3\r\n", (string)prop.GetPropertySummary(1, "[node,summary]"));
 			Assert.Equal(3u, prop.InQuiry(1, "[node],station"));
 			Assert.Equal(0u, prop.InQuiry(1, "[node],Monitor"));
+
+			foreach(string text in new[] {"", "-1"}) {
+				User.Type(page.ControlGet("ndStation"), text);
+				Assert.Equal(0xFFFFu, page.DoDataExchange(true));
+				Assert.Equal("3", page.ControlGet("ndStation").Text);
+			}
+			Assert.Equal(0u, prop.InQuiry(1, "[node],Monitor"));
 		}
 
 		[Fact]

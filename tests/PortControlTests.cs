@@ -53,6 +53,10 @@ namespace BradeVel.Drivers.LG_MKCNT.Tests
 			User.Type(page.ControlGet("udTxWait"), "500");
 			Assert.Equal(0xFFFFu, page.DoDataExchange(true));
 			Assert.Equal("1", page.ControlGet("udTxWait").Text);
+
+			User.Type(page.ControlGet("udTimeout"), "");
+			Assert.Equal(0xFFFFu, page.DoDataExchange(true));
+			Assert.Equal("5", page.ControlGet("udTimeout").Text);
 			Assert.Equal(0u, prop.InQuiry(1, "[sio],speed"));
 			Assert.Equal(0u, prop.InQuiry(1, "[sio],retry"));
 		}

@@ -189,10 +189,9 @@ namespace BradeVel.Drivers.LG_MKCNT
 
 		public override UInt32 DoDataExchange( bool bSave ) {
 			if(bSave) {
-				// Empty or non-numeric text is rejected like a station out of range. The 31 limit
-				// matches ndStation.Maximum.
+				// Empty or non-numeric text is rejected like a station out of range.
 				Int32	dat;
-				if(!Int32.TryParse(ndStation.Text, out dat) || dat>31 || dat<0) {
+				if(!Int32.TryParse(ndStation.Text, out dat) || dat>ndStation.Maximum || dat<ndStation.Minimum) {
 					ndStation.Text = iStation.ToString();
 					// UInt16.MaxValue marks a rejected save and 0 marks success. Nothing is
 					// exchanged on rejection.

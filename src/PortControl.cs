@@ -54,8 +54,7 @@ namespace BradeVel.Drivers.LG_MKCNT
 			bDefault.Click += new System.EventHandler(this.bnDefault_Click);
 			// This pins the default button to the bottom-right corner using the current size. For
 			// example, a 400x300 control with a 75x23 button gives (325, 277).
-			Point	pos		= new Point(Size.Width - bDefault.Size.Width, Size.Height - bDefault.Size.Height);
-			bDefault.Location = pos;
+			bDefault.Location = new Point(Size.Width - bDefault.Size.Width, Size.Height - bDefault.Size.Height);
 
 			udTxWait	= (NumericUpDown)ControlGet("udTxWait");
 			udTimeout	= (NumericUpDown)ControlGet("udTimeout");

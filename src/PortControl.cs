@@ -66,10 +66,10 @@ namespace BradeVel.Drivers.LG_MKCNT
 			ResourceManager res = new ResourceManager(typeof(PortControl));
 			Control control		= ControlGet(LabelDat);
 			LabelDat			+= ".Text";
-			string temp			= res.GetString(LabelDat);
+			string strText		= res.GetString(LabelDat);
 
-			if (temp != null)
-				control.Text	= temp;	
+			if (strText != null)
+				control.Text	= strText;	
 		}
 
 		/// <summary> 
